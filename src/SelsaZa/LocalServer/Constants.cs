@@ -23,8 +23,8 @@ namespace SAP.COD.CTI.LocalServer
         public static string directionType = "OUT";
         public static string phoneNumber = "PhoneNumber";
         public static string direction = "Direction";
-        public static string HTTP_PROTOCOL = "HTTP";
-        public static string HTTPS_PROTOCOL = "HTTPS";
+        public static string HTTP_PROTOCOL = "http";
+        public static string HTTPS_PROTOCOL = "https";
         public static int log_High = 2;
         public static int log_Medium = 1;
         public static int log_Low = 0;
