@@ -517,7 +517,7 @@ namespace SAP.COD.CTI.LocalServer
                     buf = data;
                 else
                     buf = System.Text.Encoding.UTF8.GetBytes("All OK");
-                HttpStatusCode statusCode = HttpStatusCode.OK;
+                HttpStatusCode statusCode = (HttpStatusCode)response.StatusCode;
 
                 response.ContentLength64 = buf.Length;
                 response.KeepAlive = true;
@@ -526,7 +526,7 @@ namespace SAP.COD.CTI.LocalServer
                 response.Headers.Add("Cache-Control: post-check=0, pre-check=0");
                 response.Headers.Add("Pragma: no-cache");
                 response.StatusCode = (int)statusCode;
-                response.StatusDescription = "OK";
+                response.StatusDescription = HttpWorkerRequest.GetStatusDescription((int)statusCode);
                 System.IO.Stream output = response.OutputStream;
                 output.Write(buf, 0, buf.Length);
                 output.Close();
