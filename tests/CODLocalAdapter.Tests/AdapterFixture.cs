@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Specialized;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Threading;
+using Xunit;
+
+namespace CODLocalAdapter.Tests
+{
+    /// <summary>
+    /// Starts the built CODLocalAdapter.exe with mono from the test output folder (with the stand-in
+    /// connector beside it) once for the listener tests, and ends it after them. The port is fixed.
+    /// </summary>
+    public sealed class AdapterFixture : IDisposable
+    {
+        public const string BaseUrl = "http://localhost:36729/";
+        public static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
+        public readonly Process Program;
+
+        public AdapterFixture()
+        {
+            Program = Process.Start(new ProcessStartInfo("mono", "CODLocalAdapter.exe")
+            {
+                WorkingDirectory = Folder,
+                UseShellExecute = false
+            });
+            for (int i = 0; i < 60; i++)
+            {
+                try
+                {
+                    Get("ctipayload/");
+                    return;
+                }
+                catch (WebException)
+                {
+                    Thread.Sleep(500);
+                }
+            }
+            Dispose();
+            throw new InvalidOperationException("CODLocalAdapter.exe did not answer on " + BaseUrl);
+        }
+
+        public void Dispose()
+        {
+            if (!Program.HasExited)
+            {
+                Program.Kill();
+                Program.WaitForExit(10000);
+            }
+        }
+
+        /// <summary>GET on the listener; the answer's status, content type and body, also for an error status.</summary>
+        public static Answer Get(string pathAndQuery)
+        {
+            return Send((HttpWebRequest)WebRequest.Create(BaseUrl + pathAndQuery));
+        }
+
+        /// <summary>Form-encoded POST to the listener.</summary>
+        public static Answer Post(NameValueCollection form)
+        {
+            var body = new StringBuilder();
+            foreach (string name in form)
+                body.Append(body.Length > 0 ? "&" : "").Append(name).Append('=').Append(Uri.EscapeDataString(form[name]));
+            var request = (HttpWebRequest)WebRequest.Create(BaseUrl);
+            request.Method = "POST";
+            request.ContentType = "application/x-www-form-urlencoded";
+            byte[] bytes = Encoding.UTF8.GetBytes(body.ToString());
+            using (Stream stream = request.GetRequestStream())
+                stream.Write(bytes, 0, bytes.Length);
+            return Send(request);
+        }
+
+        private static Answer Send(HttpWebRequest request)
+        {
+            request.Timeout = 10000;
+            HttpWebResponse response;
+            try
+            {
+                response = (HttpWebResponse)request.GetResponse();
+            }
+            catch (WebException e) when (e.Response != null)
+            {
+                response = (HttpWebResponse)e.Response;
+            }
+            using (response)
+            using (var reader = new StreamReader(response.GetResponseStream()))
+                return new Answer { Status = response.StatusCode, ContentType = response.ContentType, Body = reader.ReadToEnd() };
+        }
+
+        public class Answer
+        {
+            public HttpStatusCode Status;
+            public string ContentType;
+            public string Body;
+        }
+    }
+
+    [CollectionDefinition("adapter")]
+    public class AdapterCollection : ICollectionFixture<AdapterFixture>
+    {
+    }
+}
