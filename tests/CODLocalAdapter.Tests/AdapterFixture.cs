@@ -57,19 +57,11 @@ namespace CODLocalAdapter.Tests
             return Send((HttpWebRequest)WebRequest.Create(BaseUrl + pathAndQuery));
         }
 
-        /// <summary>Form-encoded POST to the listener.</summary>
-        public static Answer Post(NameValueCollection form)
+        /// <summary>Form-encoded POST to the listener; the answer's body.</summary>
+        public static string Post(NameValueCollection form)
         {
-            var body = new StringBuilder();
-            foreach (string name in form)
-                body.Append(body.Length > 0 ? "&" : "").Append(name).Append('=').Append(Uri.EscapeDataString(form[name]));
-            var request = (HttpWebRequest)WebRequest.Create(BaseUrl);
-            request.Method = "POST";
-            request.ContentType = "application/x-www-form-urlencoded";
-            byte[] bytes = Encoding.UTF8.GetBytes(body.ToString());
-            using (Stream stream = request.GetRequestStream())
-                stream.Write(bytes, 0, bytes.Length);
-            return Send(request);
+            using (var client = new WebClient())
+                return Encoding.UTF8.GetString(client.UploadValues(BaseUrl, form));
         }
 
         private static Answer Send(HttpWebRequest request)

@@ -35,7 +35,7 @@ namespace CODLocalAdapter.Tests
             Assert.Contains("<DNIS>800</DNIS>", payload);
             Assert.DoesNotContain("CID", payload);
 
-            Assert.Equal("All OK", Post(new NameValueCollection { { "CID", "BCM1234" }, { "ANI", "+49 30 123" } }).Body);
+            Assert.Equal("All OK", Post(new NameValueCollection { { "CID", "BCM1234" }, { "ANI", "+49 30 123" } }));
             Assert.Contains("<ANI>+49 30 123</ANI>", Get("ctipayload/").Body);
         }
 
@@ -81,7 +81,7 @@ namespace CODLocalAdapter.Tests
             const string data = "{\"PhoneNumber\":\"+4930123\",\"Direction\":\"OUT\"}";
 
             Assert.Equal("All OK", Get("?CID=SAPCOD&PHONENUMBER=4155550100").Body);
-            Assert.Equal("All OK", Post(new NameValueCollection { { "CID", "SAPCOD" }, { "DATA", data } }).Body);
+            Assert.Equal("All OK", Post(new NameValueCollection { { "CID", "SAPCOD" }, { "DATA", data } }));
 
             // the connector is called after the answer is sent
             string[] dials = new string[0];
