@@ -10,20 +10,24 @@ using Xunit;
 namespace CODLocalAdapter.Tests
 {
     /// <summary>
-    /// Starts the built CODLocalAdapter.exe with mono from the test output folder (with the stand-in
-    /// connector beside it) once for the listener tests, and ends it after them. The port is fixed.
+    /// Starts the built CODLocalAdapter.exe (with the stand-in connector beside it) with mono once for
+    /// the listener tests, from another working directory and with two KEY entries in its configuration,
+    /// and ends it after them. The port is fixed.
     /// </summary>
     public sealed class AdapterFixture : IDisposable
     {
         public const string BaseUrl = "http://localhost:36729/";
         public static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
+        public static readonly string WorkFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "CODLocalAdapter.Tests")).FullName;
         public readonly Process Program;
 
         public AdapterFixture()
         {
-            Program = Process.Start(new ProcessStartInfo("mono", "CODLocalAdapter.exe")
+            File.WriteAllText(Path.Combine(Folder, "CTIConfiguration.xml"), "<CTIConfiguration><HTTPPORT>36729</HTTPPORT>"
+                + "<HTTPSPORT>36730</HTTPSPORT><RUNASADMIN>F</RUNASADMIN><ID>BCM</ID><KEY>1234</KEY><KEY>5678</KEY></CTIConfiguration>");
+            Program = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Folder, "CODLocalAdapter.exe") + "\"")
             {
-                WorkingDirectory = Folder,
+                WorkingDirectory = WorkFolder,
                 UseShellExecute = false
             });
             for (int i = 0; i < 60; i++)
@@ -51,7 +55,7 @@ namespace CODLocalAdapter.Tests
             }
         }
 
-        /// <summary>GET on the listener; the answer's status, content type and body, also for an error status.</summary>
+        /// <summary>GET on the listener; the answer's status, headers and body, also for an error status.</summary>
         public static Answer Get(string pathAndQuery)
         {
             return Send((HttpWebRequest)WebRequest.Create(BaseUrl + pathAndQuery));
@@ -78,12 +82,13 @@ namespace CODLocalAdapter.Tests
             }
             using (response)
             using (var reader = new StreamReader(response.GetResponseStream()))
-                return new Answer { Status = response.StatusCode, ContentType = response.ContentType, Body = reader.ReadToEnd() };
+                return new Answer { Status = response.StatusCode, Headers = response.Headers, ContentType = response.ContentType, Body = reader.ReadToEnd() };
         }
 
         public class Answer
         {
             public HttpStatusCode Status;
+            public WebHeaderCollection Headers;
             public string ContentType;
             public string Body;
         }

@@ -146,15 +146,24 @@ namespace SAP.COD.CTI.LocalServer
                         if (ctiID == Constants.COD_CID)
                         {
                             var calledNumber = nvc.Get(Constants.PHONE);
+                            outRUI = false;
+                            direction = "";
                             if (calledNumber == null)
                             {
                                 obj = nvc.Get(Constants.DATA);
                                 if (obj != null && obj.Length > 0)
                                 {
                                     outRUI = true;
-                                    dynamic parsedData = new JavaScriptSerializer().Deserialize<dynamic>(obj);
-                                    calledNumber = parsedData[Constants.phoneNumber];
-                                    direction = parsedData[Constants.direction];
+                                    try
+                                    {
+                                        dynamic parsedData = new JavaScriptSerializer().Deserialize<dynamic>(obj);
+                                        calledNumber = parsedData[Constants.phoneNumber];
+                                        direction = parsedData[Constants.direction];
+                                    }
+                                    catch (Exception e)
+                                    {
+                                        logUtil.writeLog(e.Message, Constants.log_High);
+                                    }
                                     logUtil.writeLog("Click to call from RUI", Constants.log_Low);
                                 }
                             }
@@ -359,7 +368,7 @@ namespace SAP.COD.CTI.LocalServer
                             }
                             else if (KEYflag)
                             {
-                                CTIKeys.Add(clientkey, clientkey += reader.Value);
+                                CTIKeys.Add(clientkey, clientkey + reader.Value);
                                 KEYflag = false;
                             }
                             else
@@ -521,7 +530,8 @@ namespace SAP.COD.CTI.LocalServer
 
                 response.ContentLength64 = buf.Length;
                 response.KeepAlive = true;
-                response.Headers.Add("Access-Control-Allow-Origin", "*");
+                if (!isHtml)
+                    response.Headers.Add("Access-Control-Allow-Origin", "*");
                 response.Headers.Add("Cache-Control: no-store, no-cache, must-revalidate");
                 response.Headers.Add("Cache-Control: post-check=0, pre-check=0");
                 response.Headers.Add("Pragma: no-cache");
@@ -551,7 +561,7 @@ namespace SAP.COD.CTI.LocalServer
         {
             try
             {
-                var path = Path.Combine(Directory.GetCurrentDirectory(), "SAPCODCTIConnector.dll");
+                var path = Path.Combine(startupPath, "SAPCODCTIConnector.dll");
                 var assemblyFile = Assembly.LoadFile(path);
 
                 Type type = assemblyFile.GetType("SAP.COD.CTI.Connector.OutboundCallHandler");

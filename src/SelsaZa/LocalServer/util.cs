@@ -1,5 +1,4 @@
 using System;
-using System.Web;
 
 namespace SAP.COD.CTI.LocalServer
 {
@@ -7,7 +6,7 @@ namespace SAP.COD.CTI.LocalServer
     {
         public static Boolean containsHTML(string str)
         {
-            Boolean containsHTML = !((str.Equals(HttpUtility.HtmlEncode(str))));
+            Boolean containsHTML = str.IndexOfAny(new char[] { '<', '>', '"', '&' }) >= 0;
             return containsHTML;
         }
 
