@@ -1,4 +1,5 @@
 using SAP.COD.CTI.LocalServer.Form;
+using System.Net;
 using System.Windows.Forms;
 using Xunit;
 using static CODLocalAdapter.Tests.AdapterFixture;
@@ -19,7 +20,8 @@ namespace CODLocalAdapter.Tests
                 form.Controls.Find("DNIS", true)[0].Text = "800";
                 form.Controls.Find("eventType", true)[0].Text = "Inbound";
 
-                ((Button)form.Controls.Find("ButtonSimulate", true)[0]).PerformClick();
+                for (int i = 0; i < 3; i++)
+                    ((Button)form.Controls.Find("ButtonSimulate", true)[0]).PerformClick();
                 Assert.Equal("OK", form.Controls.Find("urlResponse", true)[0].Text);
                 string payload = Get("ctipayload/").Body;
                 Assert.Contains("<ANI>4155550123</ANI>", payload);
@@ -28,6 +30,28 @@ namespace CODLocalAdapter.Tests
 
                 ((Button)form.Controls.Find("ButtonClose", true)[0]).PerformClick();
                 Assert.True(form.IsDisposed);
+            }
+        }
+    }
+
+    [CollectionDefinition("no listener", DisableParallelization = true)]
+    public class NoListenerCollection
+    {
+    }
+
+    /// <summary>Runs after the "adapter" collection has ended the program.</summary>
+    [Collection("no listener")]
+    public class SimulationWithoutListenerTests
+    {
+        [Fact]
+        public void SimulateShowsTheErrorWhenNoListenerAnswers()
+        {
+            WebException refused = Assert.Throws<WebException>(() => Get("ctipayload/"));
+            using (var form = new SimulationForm())
+            {
+                form.Show();
+                ((Button)form.Controls.Find("ButtonSimulate", true)[0]).PerformClick();
+                Assert.Equal(refused.Message, form.Controls.Find("urlResponse", true)[0].Text);
             }
         }
     }

@@ -138,8 +138,18 @@ namespace SAP.COD.CTI.LocalServer.Form
             }
             url = "http://localhost:36729/?CID=BCM1234&" + url;
             HttpWebRequest r = (HttpWebRequest)HttpWebRequest.Create(url);
-            HttpWebResponse response = (HttpWebResponse)r.GetResponse();
-            urlResponse.Text = response.StatusDescription;
+            try
+            {
+                using (HttpWebResponse response = (HttpWebResponse)r.GetResponse())
+                {
+                    urlResponse.Text = response.StatusDescription;
+                }
+            }
+            catch (WebException ex)
+            {
+                ex.Response?.Close();
+                urlResponse.Text = ex.Message;
+            }
         }   
      
 
