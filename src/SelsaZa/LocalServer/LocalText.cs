@@ -193,6 +193,7 @@ namespace SAP.COD.CTI.LocalServer
             {
                 try
                 {
+                    __textsByKey.Clear();
                     if (!LoadTextsFromResource(assembly, ci.Name, __textsByKey))
                     {
                         if (!LoadTextsFromResource(assembly, XXYY_CultureName(ci.Name), __textsByKey))
