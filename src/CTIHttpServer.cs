@@ -46,7 +46,7 @@ namespace SAP.COD.CTI.LocalServer
         /// <summary>
         /// Constructor for CTIHttpServer
         /// </summary>
-        /// <param name="logLevelSelected">Log level defined in the CTILocalLink class</param>
+        /// <param name="logLevelSelected">Log level defined in the CODCTILink class</param>
         public CTIHttpServer(int logLevelSelected)
         {
             logUtil = new Logger(logLevelSelected);
@@ -117,7 +117,7 @@ namespace SAP.COD.CTI.LocalServer
                 request = context.Request;
                 response = context.Response;
 
-                string urlPath = request.RawUrl.ToString();
+                string urlPath = request.RawUrl;
                 byte[] buf;
                 NameValueCollection nvc = new NameValueCollection();
                 if (request.HttpMethod == "GET")
@@ -130,8 +130,8 @@ namespace SAP.COD.CTI.LocalServer
                     Stream receiveStream = request.InputStream;
                     Encoding encode = request.ContentEncoding;
                     StreamReader reader = new StreamReader(receiveStream, encode);
-                    String respTemp = reader.ReadToEnd();
-                    nvc = HttpUtility.ParseQueryString(respTemp, encode);
+                    String requestBody = reader.ReadToEnd();
+                    nvc = HttpUtility.ParseQueryString(requestBody, encode);
                     logUtil.writeLog("POST Request in URL", Constants.log_High);
                     reader.Close();
                     receiveStream.Close();
@@ -150,13 +150,13 @@ namespace SAP.COD.CTI.LocalServer
                             direction = "";
                             if (calledNumber == null)
                             {
-                                obj = nvc.Get(Constants.DATA);
-                                if (obj != null && obj.Length > 0)
+                                callData = nvc.Get(Constants.DATA);
+                                if (callData != null && callData.Length > 0)
                                 {
                                     outRUI = true;
                                     try
                                     {
-                                        dynamic parsedData = new JavaScriptSerializer().Deserialize<dynamic>(obj);
+                                        dynamic parsedData = new JavaScriptSerializer().Deserialize<dynamic>(callData);
                                         calledNumber = parsedData[Constants.phoneNumber];
                                         direction = parsedData[Constants.direction];
                                     }
@@ -180,7 +180,7 @@ namespace SAP.COD.CTI.LocalServer
                                     }
                                     else if (paramCount == 2)
                                     {
-                                        dialOutInvoke.Invoke(dllInstance, new object[] { calledNumber, obj });
+                                        dialOutInvoke.Invoke(dllInstance, new object[] { calledNumber, callData });
                                     }
                                     else
                                     {
@@ -196,7 +196,7 @@ namespace SAP.COD.CTI.LocalServer
                             }
                             else if ((calledNumber != null) && dialOutInvoke != null)
                             {
-                                obj = "";
+                                callData = "";
                                 try
                                 {
                                     if (paramCount == 1)
@@ -205,7 +205,7 @@ namespace SAP.COD.CTI.LocalServer
                                     }
                                     else if (paramCount == 2)
                                     {
-                                        dialOutInvoke.Invoke(dllInstance, new object[] { calledNumber, obj });
+                                        dialOutInvoke.Invoke(dllInstance, new object[] { calledNumber, callData });
                                     }
                                     else
                                     {
@@ -308,8 +308,7 @@ namespace SAP.COD.CTI.LocalServer
             string fileName = Path.GetFileName(Constants.CTI_CONFIG_FILE);
             string filepath = Path.Combine(startupPath, fileName);
 
-            bool exists = File.Exists(filepath);
-            if (!exists)
+            if (!File.Exists(filepath))
             {
                 logUtil.writeLog("CTI Configuration file not found: " + filepath, Constants.log_Low);
                 return;
@@ -451,7 +450,7 @@ namespace SAP.COD.CTI.LocalServer
         private bool ProcessURLParam(NameValueCollection urlParam)
         {
 
-            bool inValidateCharacters = false;
+            bool invalidCharacters = false;
 
             urlParam.Remove(Constants.CTI_ID);
 
@@ -462,13 +461,13 @@ namespace SAP.COD.CTI.LocalServer
             IEnumerator paramEnum = urlParam.GetEnumerator();
             paramEnum.Reset();
 
-            while (paramEnum.MoveNext() && !inValidateCharacters)
+            while (paramEnum.MoveNext() && !invalidCharacters)
             {
                 string pName = (string)paramEnum.Current;
                 if (!util.isValidString(pName))
                 {
                     logUtil.writeLog("Invalid parameter name in the URL", Constants.log_Medium);
-                    inValidateCharacters = true;
+                    invalidCharacters = true;
                 }
 
                 string pValue = urlParam.Get(pName);
@@ -476,13 +475,13 @@ namespace SAP.COD.CTI.LocalServer
                 if (!util.isValidString(pValue))
                 {
                     logUtil.writeLog("Invalid parameter value in the URL", Constants.log_Medium);
-                    inValidateCharacters = true;
+                    invalidCharacters = true;
                 }
                 xmlBuilder.AppendLine();
                 xmlBuilder = addToXMLString(xmlBuilder, pName, pValue);
 
             }
-            if (inValidateCharacters)
+            if (invalidCharacters)
             {
                 ctiPayloadXML = null;
                 return false;
@@ -554,7 +553,7 @@ namespace SAP.COD.CTI.LocalServer
         private object dllInstance = null;
         private MethodInfo dialOutInvoke = null;
         int paramCount = 0;
-        string obj = "";
+        string callData = "";
         bool outRUI = false;
         string direction = "";
         public void loadAssemblyDLL()
@@ -566,14 +565,8 @@ namespace SAP.COD.CTI.LocalServer
 
                 Type type = assemblyFile.GetType("SAP.COD.CTI.Connector.OutboundCallHandler");
                 dllInstance = Activator.CreateInstance(type);
-                MethodInfo dOut = type.GetMethod("dialOut");
-                ParameterInfo[] param = dOut.GetParameters();
                 dialOutInvoke = type.GetMethod("dialOut");
-
-                foreach (ParameterInfo p in param)
-                {
-                    paramCount++;
-                }
+                paramCount = dialOutInvoke.GetParameters().Length;
             }
             catch (Exception e)
             {
