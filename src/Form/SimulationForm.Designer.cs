@@ -304,7 +304,7 @@ namespace SAP.COD.CTI.LocalServer.Form
             this.direction.Name = "direction";
             this.direction.Size = new System.Drawing.Size(944, 377);
             this.direction.TabIndex = 23;
-            this.direction.Paint += new System.Windows.Forms.PaintEventHandler(this.panel1_Paint);
+            this.direction.Paint += new System.Windows.Forms.PaintEventHandler(this.direction_Paint);
             // 
             // eventType
             // 
@@ -346,7 +346,7 @@ namespace SAP.COD.CTI.LocalServer.Form
             this.LabelOriginalReferenceID.Size = new System.Drawing.Size(127, 20);
             this.LabelOriginalReferenceID.TabIndex = 20;
             this.LabelOriginalReferenceID.Text = "LBL_SIM_ORIG";
-            this.LabelOriginalReferenceID.Click += new System.EventHandler(this.label1_Click);
+            this.LabelOriginalReferenceID.Click += new System.EventHandler(this.LabelOriginalReferenceID_Click);
             // 
             // LabelSimulateText
             // 
@@ -370,7 +370,7 @@ namespace SAP.COD.CTI.LocalServer.Form
             this.ButtonSimulateChat.Text = "Simulate Chat";
             this.ButtonSimulateChat.UseVisualStyleBackColor = true;
             this.ButtonSimulateChat.Visible = false;
-            this.ButtonSimulateChat.Click += new System.EventHandler(this.button1_Click);
+            this.ButtonSimulateChat.Click += new System.EventHandler(this.simulateChat_Click);
             // 
             // SimulationForm
             // 

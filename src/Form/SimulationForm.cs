@@ -83,10 +83,10 @@ namespace SAP.COD.CTI.LocalServer.Form
                 url = url + "&BP=" + bp;
             }            
 
-            string tickedID = this.ticketID.Text;
-            if (tickedID != "")
+            string ticketID = this.ticketID.Text;
+            if (ticketID != "")
             {
-                url = url + "&TicketID=" + tickedID;
+                url = url + "&TicketID=" + ticketID;
             }
 
 
@@ -131,16 +131,16 @@ namespace SAP.COD.CTI.LocalServer.Form
             {
                 url = url + "&ExternalOriginalReferenceID=" + originalRefID;
             }
-            string event_Type = this.eventType.Text;
-            if (event_Type != "")
+            string eventType = this.eventType.Text;
+            if (eventType != "")
             {
-                url = url + "&EventType=" + event_Type;
+                url = url + "&EventType=" + eventType;
             }
             url = "http://localhost:36729/?CID=BCM1234&" + url;
-            HttpWebRequest r = (HttpWebRequest)HttpWebRequest.Create(url);
+            HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(url);
             try
             {
-                using (HttpWebResponse response = (HttpWebResponse)r.GetResponse())
+                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
                 {
                     urlResponse.Text = response.StatusDescription;
                 }
@@ -153,7 +153,7 @@ namespace SAP.COD.CTI.LocalServer.Form
         }   
      
 
-        private void button1_Click(object sender, EventArgs e)
+        private void simulateChat_Click(object sender, EventArgs e)
         {
             this.simulateChat();
         }
@@ -164,12 +164,12 @@ namespace SAP.COD.CTI.LocalServer.Form
 
         #endregion
 
-        private void panel1_Paint(object sender, PaintEventArgs e)
+        private void direction_Paint(object sender, PaintEventArgs e)
         {
 
         }
 
-        private void label1_Click(object sender, EventArgs e)
+        private void LabelOriginalReferenceID_Click(object sender, EventArgs e)
         {
 
         }
