@@ -1,5 +1,3 @@
-using System.Security.Cryptography;
-
 namespace SAP.COD.CTI.LocalServer
 {
     class Constants

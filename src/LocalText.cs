@@ -359,19 +359,19 @@ namespace SAP.COD.CTI.LocalServer
         {
             StringBuilder strBuilder = null;
 
-            int startByte = 0;
+            int position = 0;
             int length = s.Length;
-            while (startByte < length)
+            while (position < length)
             {
-                char nextChar = s[startByte];
+                char nextChar = s[position];
                 if (nextChar == '\\')
                 {
                     if (strBuilder == null)
-                        strBuilder = CreateBuilder(s, startByte);
-                    startByte++;
-                    if (startByte < length)
+                        strBuilder = CreateBuilder(s, position);
+                    position++;
+                    if (position < length)
                     {
-                        nextChar = s[startByte];
+                        nextChar = s[position];
                         switch (nextChar)
                         {
                             case '\\':
@@ -387,10 +387,10 @@ namespace SAP.COD.CTI.LocalServer
                                 strBuilder.Append("\t");
                                 break;
                             case 'u':
-                                if (decodeUnicodes && (startByte + 4) < length)
+                                if (decodeUnicodes && (position + 4) < length)
                                 {
-                                    string unicode = s.Substring(startByte + 1, 4); //extract the unicode id
-                                    startByte += 4; //length of the decoded unicode char
+                                    string unicode = s.Substring(position + 1, 4); //extract the unicode id
+                                    position += 4; //length of the decoded unicode char
                                     try
                                     {
                                         strBuilder.Append((char)Convert.ToInt32(unicode, 16));
@@ -416,7 +416,7 @@ namespace SAP.COD.CTI.LocalServer
                 {
                     strBuilder.Append(nextChar);
                 }
-                startByte++;
+                position++;
             }
             return strBuilder != null ? strBuilder.ToString() : s;
         }

@@ -16,11 +16,9 @@ namespace SAP.COD.CTI.LocalServer
 
         public Logger(int logLevelSelected)
         {
-            
-            String direPath = logDir;
-            if (!Directory.Exists(direPath))
+            if (!Directory.Exists(logDir))
             {
-                Directory.CreateDirectory(direPath);
+                Directory.CreateDirectory(logDir);
             }
             if (!fileOpened)
             {

@@ -27,8 +27,7 @@ namespace SAP.COD.CTI.LocalServer
             }
             else
             {
-                CODCTILink rtv = new CODCTILink();
-                Application.Run(rtv);
+                Application.Run(new CODCTILink());
 
                 // Make sure mutex is not garbage collected before the app ends
                 //http://stackoverflow.com/questions/2648343/to-be-extra-safe-for-the-mutex-lock-how-do-you-prevent-gc-from-close-the-mutex
